@@ -1,0 +1,19 @@
+using System;
+using RMS.Utility.Models.Enum;
+
+namespace RMS.Utility.Models.Inquiry
+{
+    /// <summary>
+    /// Form model matching Inquiry field for field.
+    /// </summary>
+    public class InquiryVM
+    {
+        public virtual Guid InquiryId { get; set; }
+        public virtual Guid ResidenceId { get; set; }
+        public virtual string Question { get; set; }
+        public virtual string Answer { get; set; }
+        public virtual Status Status { get; set; }
+        public virtual DateTime DateCreated { get; set; }
+        public virtual DateTime DateModified { get; set; }
+    }
+}
