@@ -1,0 +1,11 @@
+namespace RMS.Utility.Models.Enum
+{
+    /// <summary>
+    /// Gender of a user.
+    /// </summary>
+    public enum Gender
+    {
+        Male,
+        Female
+    }
+}

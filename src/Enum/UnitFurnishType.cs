@@ -1,0 +1,12 @@
+namespace RMS.Utility.Models.Enum
+{
+    /// <summary>
+    /// How far a unit comes furnished.
+    /// </summary>
+    public enum UnitFurnishType
+    {
+        Unfurnished,
+        PartiallyFurnished,
+        FullyFurnished
+    }
+}
