@@ -19,10 +19,10 @@ namespace RMS.Utility.HashPassword
 
         public CryptoRandom()
         {
-            // Starts with 8 bytes, enough for one 64-bit value; position 0 with no data, so the
-            // first request always refills.
+            // Starts with 8 bytes, enough for one 64-bit value; the position at the end of the
+            // unfilled buffer, so the first request always refills.
             _buffer = new byte[8];
-            _position = 0;
+            _position = _buffer.Length;
         }
 
         public short GetInt16()
@@ -205,7 +205,8 @@ namespace RMS.Utility.HashPassword
         }
 
         /// <summary>
-        /// Raw bytes reinterpreted as a float can be NaN or infinity, so the remainder can be NaN.
+        /// Raw bytes reinterpreted as a float can be NaN or infinity; such draws are repeated, so
+        /// the result is always a number.
         /// </summary>
         public float GetSingle()
         {
@@ -225,13 +226,15 @@ namespace RMS.Utility.HashPassword
             if (minValue > maxValue)
                 throw new Exception("minValue cannot be greater than maxValue");
 
-            // Result lies between minValue and maxValue when the raw value is finite.
+            // Result lies between minValue and maxValue; a NaN remainder is drawn again.
             var range = maxValue - minValue;
             if (range == 0)
                 return minValue;
 
-            var buffer = GetBuffer(4);
-            var random = Math.Abs(BitConverter.ToSingle(buffer) % range);
+            float random;
+            do
+                random = Math.Abs(BitConverter.ToSingle(GetBuffer(4)) % range);
+            while (float.IsNaN(random));
 
             return minValue + random;
         }
@@ -258,9 +261,11 @@ namespace RMS.Utility.HashPassword
             if (range == 0)
                 return minValue;
 
-            var buffer = GetBuffer(8);
-            // Same as the float case: raw bits may form NaN or infinity.
-            var random = Math.Abs(BitConverter.ToDouble(buffer) % range);
+            // Same as the float case: raw bits may form NaN or infinity, so those draws repeat.
+            double random;
+            do
+                random = Math.Abs(BitConverter.ToDouble(GetBuffer(8)) % range);
+            while (double.IsNaN(random));
 
             return minValue + random;
         }
