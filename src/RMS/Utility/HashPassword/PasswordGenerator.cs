@@ -43,18 +43,18 @@ namespace RMS.Utility.HashPassword
         public string Generate()
         {
             if (this.MinimumLength < 0)
-                throw new ArgumentException("MinimumLength", "MinimumLength cannot be negative");
+                throw new ArgumentException("MinimumLength cannot be negative", "MinimumLength");
 
             if (this.MaximumLength < 0)
-                throw new ArgumentException("MaximumLength", "MaximumLength cannot be negative");
+                throw new ArgumentException("MaximumLength cannot be negative", "MaximumLength");
 
             if (this.MinimumLength > this.MaximumLength)
-                throw new ArgumentException("MinimumLength", "MinimumLength cannot be greater than MaximumLength");
+                throw new ArgumentException("MinimumLength cannot be greater than MaximumLength", "MinimumLength");
 
             // Required characters must fit in the shortest allowed length, otherwise injection
             // would run past the shuffle array.
             if (this.MinimumLength < (this.MinimumLowerChars + this.MinimumUpperChars + this.MinimumNumberChars + this.MinimumSpecialChars))
-                throw new ArgumentException("MinimumLength", "MinimumLength is too small to accomodate for the minimum character requirements");
+                throw new ArgumentException("MinimumLength is too small to accomodate for the minimum character requirements", "MinimumLength");
 
             // pull the next random number between minimum and maximum length
             var length = _random.GetInt32(this.MinimumLength, this.MaximumLength + 1);
