@@ -28,7 +28,7 @@ namespace RMS.Utility.HashPassword
         public short GetInt16()
         {
             // Upper bound is exclusive, so results fall in 0 to 32766.
-            return GetInt16(0, 32767);
+            return GetInt16(0, short.MaxValue);
         }
 
         public short GetInt16(short maxValue)
@@ -280,9 +280,7 @@ namespace RMS.Utility.HashPassword
                 throw new Exception("length cannot be negative");
 
             var buffer = new byte[length];
-            var temp = GetBuffer(length);
-
-            temp.CopyTo(buffer);
+            GetBuffer(length).CopyTo(buffer);
 
             return buffer;
         }
