@@ -291,8 +291,8 @@ namespace RMS.Utility.HashPassword
         /// </summary>
         private Span<byte> GetBuffer(int size)
         {
-            var currentBufferSize = _buffer.Length - _position;
-            if (currentBufferSize < size)
+            var unreadBytes = _buffer.Length - _position;
+            if (unreadBytes < size)
             {
                 // Grows only when the request exceeds the whole buffer; otherwise the existing
                 // buffer is refilled in place.
@@ -302,7 +302,7 @@ namespace RMS.Utility.HashPassword
                         throw new Exception("Requested size greater than maximum allowed buffer size");
 
                     // Rounds up to a power of two, e.g. 100 becomes 128.
-                    var power = HighestPowerOfTwo(size);
+                    var power = RoundUpToPowerOfTwo(size);
                     if (power > _buffer.Length)
                         power = size;
 
@@ -327,7 +327,7 @@ namespace RMS.Utility.HashPassword
         /// <summary>
         /// Smallest power of two at or above i, e.g. 5 gives 8 and 8 gives 8.
         /// </summary>
-        private int HighestPowerOfTwo(int i)
+        private int RoundUpToPowerOfTwo(int i)
         {
             // Decrementing first keeps an exact power of two unchanged.
             i--;
