@@ -77,10 +77,9 @@ namespace RMS.Utility.HashPassword
             {
                 // pull a random character from the all charset
                 var next = _random.GetInt32(0, CharSetAll.Length);
-                var nextStr = CharSetAll[next];
 
                 // append it to our password and keep track of which char's we are using
-                password.Append(nextStr);
+                password.Append(CharSetAll[next]);
                 // Records each position in order before shuffling.
                 shuffle[i] = i;
             }
